@@ -1,3 +1,4 @@
+namespace OnlineService {
 [System.CodeDom.Compiler.GeneratedCodeAttribute("svcutil", "3.0.4506.2152")]
 [System.SerializableAttribute()]
 [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.daisy.org/ns/daisy-online/")]
@@ -490,4 +491,5 @@ public class contentMetadataSample {
             this.idField = value;
         }
     }
+}
 }

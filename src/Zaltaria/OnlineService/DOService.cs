@@ -6,6 +6,7 @@ using System.Xml.Serialization;
 using System.ServiceModel;
 using System.ServiceModel.Channels;
 using System.Net;
+using OnlineService;
 
 namespace Zaltaria.OnlineService
 {
@@ -291,9 +292,10 @@ namespace Zaltaria.OnlineService
                         readingSystemAttributes.version = config.version;
 
                         readingSystemAttributes.config = new readingSystemAttributesConfig();
-                        // bandwidthSpecified is never set, so the XmlSerializer leaves bandwidth
-                        // out of the request whatever value the file holds.
+                        // bandwidthSpecified is set, so the XmlSerializer sends the bandwidth
+                        // that the file holds.
                         readingSystemAttributes.config.bandwidth = config.bandwidth;
+                        readingSystemAttributes.config.bandwidthSpecified = true;
                         readingSystemAttributes.config.preferredUILanguage = config.preferredUILanguage;
                         readingSystemAttributes.config.requiresAudioLabels = config.requiresAudioLabels;
                         readingSystemAttributes.config.supportsMultipleSelections = config.supportsMultipleSelections;
