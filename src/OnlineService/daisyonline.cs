@@ -3,10 +3,10 @@ namespace OnlineService {
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "3.0.0.0")]
     [System.ServiceModel.ServiceContractAttribute(Namespace="http://www.daisy.org/ns/daisy-online/", ConfigurationName="OnlineService.daisyonline")]
-    [System.ServiceModel.XmlSerializerFormatAttribute(SupportFaults=true)]
     public interface daisyonline {
         
         [System.ServiceModel.OperationContractAttribute(Action="/logOn", ReplyAction="*")]
+        [System.ServiceModel.XmlSerializerFormatAttribute(SupportFaults=true)]
         [System.ServiceModel.FaultContractAttribute(typeof(OnlineService.internalServerErrorFaultType), Name="internalServerError")]
         [System.ServiceModel.FaultContractAttribute(typeof(OnlineService.noActiveSessionFaultType), Name="noActiveSession")]
         [System.ServiceModel.FaultContractAttribute(typeof(OnlineService.operationNotSupportedFaultType), Name="operationNotSupported")]
@@ -16,6 +16,7 @@ namespace OnlineService {
         bool logOn(string username, string password);
         
         [System.ServiceModel.OperationContractAttribute(Action="/logOff", ReplyAction="*")]
+        [System.ServiceModel.XmlSerializerFormatAttribute(SupportFaults=true)]
         [System.ServiceModel.FaultContractAttribute(typeof(OnlineService.internalServerErrorFaultType), Name="internalServerError")]
         [System.ServiceModel.FaultContractAttribute(typeof(OnlineService.noActiveSessionFaultType), Name="noActiveSession")]
         [System.ServiceModel.FaultContractAttribute(typeof(OnlineService.operationNotSupportedFaultType), Name="operationNotSupported")]
@@ -25,6 +26,7 @@ namespace OnlineService {
         bool logOff();
         
         [System.ServiceModel.OperationContractAttribute(Action="/setReadingSystemAttributes", ReplyAction="*")]
+        [System.ServiceModel.XmlSerializerFormatAttribute(SupportFaults=true)]
         [System.ServiceModel.FaultContractAttribute(typeof(OnlineService.internalServerErrorFaultType), Name="internalServerError")]
         [System.ServiceModel.FaultContractAttribute(typeof(OnlineService.noActiveSessionFaultType), Name="noActiveSession")]
         [System.ServiceModel.FaultContractAttribute(typeof(OnlineService.operationNotSupportedFaultType), Name="operationNotSupported")]
@@ -34,6 +36,7 @@ namespace OnlineService {
         bool setReadingSystemAttributes(OnlineService.readingSystemAttributes readingSystemAttributes);
         
         [System.ServiceModel.OperationContractAttribute(Action="/issueContent", ReplyAction="*")]
+        [System.ServiceModel.XmlSerializerFormatAttribute(SupportFaults=true)]
         [System.ServiceModel.FaultContractAttribute(typeof(OnlineService.internalServerErrorFaultType), Name="internalServerError")]
         [System.ServiceModel.FaultContractAttribute(typeof(OnlineService.noActiveSessionFaultType), Name="noActiveSession")]
         [System.ServiceModel.FaultContractAttribute(typeof(OnlineService.operationNotSupportedFaultType), Name="operationNotSupported")]
@@ -43,6 +46,7 @@ namespace OnlineService {
         bool issueContent(string contentID);
         
         [System.ServiceModel.OperationContractAttribute(Action="/getContentMetadata", ReplyAction="*")]
+        [System.ServiceModel.XmlSerializerFormatAttribute(SupportFaults=true)]
         [System.ServiceModel.FaultContractAttribute(typeof(OnlineService.internalServerErrorFaultType), Name="internalServerError")]
         [System.ServiceModel.FaultContractAttribute(typeof(OnlineService.noActiveSessionFaultType), Name="noActiveSession")]
         [System.ServiceModel.FaultContractAttribute(typeof(OnlineService.operationNotSupportedFaultType), Name="operationNotSupported")]
@@ -52,6 +56,7 @@ namespace OnlineService {
         OnlineService.contentMetadata getContentMetadata(string contentID);
         
         [System.ServiceModel.OperationContractAttribute(Action="/getContentResources", ReplyAction="*")]
+        [System.ServiceModel.XmlSerializerFormatAttribute(SupportFaults=true)]
         [System.ServiceModel.FaultContractAttribute(typeof(OnlineService.internalServerErrorFaultType), Name="internalServerError")]
         [System.ServiceModel.FaultContractAttribute(typeof(OnlineService.noActiveSessionFaultType), Name="noActiveSession")]
         [System.ServiceModel.FaultContractAttribute(typeof(OnlineService.operationNotSupportedFaultType), Name="operationNotSupported")]
@@ -61,6 +66,7 @@ namespace OnlineService {
         OnlineService.resources getContentResources(string contentID);
         
         [System.ServiceModel.OperationContractAttribute(Action="/getServiceAttributes", ReplyAction="*")]
+        [System.ServiceModel.XmlSerializerFormatAttribute(SupportFaults=true)]
         [System.ServiceModel.FaultContractAttribute(typeof(OnlineService.internalServerErrorFaultType), Name="internalServerError")]
         [System.ServiceModel.FaultContractAttribute(typeof(OnlineService.noActiveSessionFaultType), Name="noActiveSession")]
         [System.ServiceModel.FaultContractAttribute(typeof(OnlineService.operationNotSupportedFaultType), Name="operationNotSupported")]
@@ -70,6 +76,7 @@ namespace OnlineService {
         OnlineService.serviceAttributes getServiceAttributes();
         
         [System.ServiceModel.OperationContractAttribute(Action="/getContentList", ReplyAction="*")]
+        [System.ServiceModel.XmlSerializerFormatAttribute(SupportFaults=true)]
         [System.ServiceModel.FaultContractAttribute(typeof(OnlineService.internalServerErrorFaultType), Name="internalServerError")]
         [System.ServiceModel.FaultContractAttribute(typeof(OnlineService.noActiveSessionFaultType), Name="noActiveSession")]
         [System.ServiceModel.FaultContractAttribute(typeof(OnlineService.operationNotSupportedFaultType), Name="operationNotSupported")]
@@ -79,6 +86,7 @@ namespace OnlineService {
         OnlineService.contentList getContentList(string id, int firstItem, int lastItem);
         
         [System.ServiceModel.OperationContractAttribute(Action="/getServiceAnnouncements", ReplyAction="*")]
+        [System.ServiceModel.XmlSerializerFormatAttribute(SupportFaults=true)]
         [System.ServiceModel.FaultContractAttribute(typeof(OnlineService.internalServerErrorFaultType), Name="internalServerError")]
         [System.ServiceModel.FaultContractAttribute(typeof(OnlineService.noActiveSessionFaultType), Name="noActiveSession")]
         [System.ServiceModel.FaultContractAttribute(typeof(OnlineService.operationNotSupportedFaultType), Name="operationNotSupported")]
@@ -88,6 +96,7 @@ namespace OnlineService {
         OnlineService.announcements getServiceAnnouncements();
         
         [System.ServiceModel.OperationContractAttribute(Action="/markAnnouncementsAsRead", ReplyAction="*")]
+        [System.ServiceModel.XmlSerializerFormatAttribute(SupportFaults=true)]
         [System.ServiceModel.FaultContractAttribute(typeof(OnlineService.internalServerErrorFaultType), Name="internalServerError")]
         [System.ServiceModel.FaultContractAttribute(typeof(OnlineService.noActiveSessionFaultType), Name="noActiveSession")]
         [System.ServiceModel.FaultContractAttribute(typeof(OnlineService.operationNotSupportedFaultType), Name="operationNotSupported")]
@@ -97,6 +106,7 @@ namespace OnlineService {
         bool markAnnouncementsAsRead(OnlineService.read read);
         
         [System.ServiceModel.OperationContractAttribute(Action="/returnContent", ReplyAction="*")]
+        [System.ServiceModel.XmlSerializerFormatAttribute(SupportFaults=true)]
         [System.ServiceModel.FaultContractAttribute(typeof(OnlineService.internalServerErrorFaultType), Name="internalServerError")]
         [System.ServiceModel.FaultContractAttribute(typeof(OnlineService.noActiveSessionFaultType), Name="noActiveSession")]
         [System.ServiceModel.FaultContractAttribute(typeof(OnlineService.operationNotSupportedFaultType), Name="operationNotSupported")]
@@ -106,6 +116,7 @@ namespace OnlineService {
         bool returnContent(string contentID);
         
         [System.ServiceModel.OperationContractAttribute(Action="/setBookmarks", ReplyAction="*")]
+        [System.ServiceModel.XmlSerializerFormatAttribute(SupportFaults=true)]
         [System.ServiceModel.FaultContractAttribute(typeof(OnlineService.internalServerErrorFaultType), Name="internalServerError")]
         [System.ServiceModel.FaultContractAttribute(typeof(OnlineService.noActiveSessionFaultType), Name="noActiveSession")]
         [System.ServiceModel.FaultContractAttribute(typeof(OnlineService.operationNotSupportedFaultType), Name="operationNotSupported")]
@@ -115,15 +126,18 @@ namespace OnlineService {
         bool setBookmarks(string contentID, [System.Xml.Serialization.XmlElementAttribute(Namespace="http://www.daisy.org/z3986/2005/bookmark/")] OnlineService.bookmarkSet bookmarkSet);
         
         [System.ServiceModel.OperationContractAttribute(Action="/getBookmarks", ReplyAction="*")]
+        [System.ServiceModel.XmlSerializerFormatAttribute(SupportFaults=true)]
         [System.ServiceModel.FaultContractAttribute(typeof(OnlineService.internalServerErrorFaultType), Name="internalServerError")]
         [System.ServiceModel.FaultContractAttribute(typeof(OnlineService.noActiveSessionFaultType), Name="noActiveSession")]
         [System.ServiceModel.FaultContractAttribute(typeof(OnlineService.operationNotSupportedFaultType), Name="operationNotSupported")]
         [System.ServiceModel.FaultContractAttribute(typeof(OnlineService.invalidOperationFaultType), Name="invalidOperation")]
         [System.ServiceModel.FaultContractAttribute(typeof(OnlineService.invalidParameterFaultType), Name="invalidParameter")]
-        [return: System.Xml.Serialization.XmlElementAttribute("bookmarkSet", Namespace="http://www.daisy.org/z3986/2005/bookmark/")]
+        [return: System.ServiceModel.MessageParameterAttribute(Name="bookmarkSet")]
+        [return: System.Xml.Serialization.XmlElementAttribute(Namespace="http://www.daisy.org/z3986/2005/bookmark/")]
         OnlineService.bookmarkSet getBookmarks(string contentID);
         
         [System.ServiceModel.OperationContractAttribute(Action="/getQuestions", ReplyAction="*")]
+        [System.ServiceModel.XmlSerializerFormatAttribute(SupportFaults=true)]
         [System.ServiceModel.FaultContractAttribute(typeof(OnlineService.internalServerErrorFaultType), Name="internalServerError")]
         [System.ServiceModel.FaultContractAttribute(typeof(OnlineService.noActiveSessionFaultType), Name="noActiveSession")]
         [System.ServiceModel.FaultContractAttribute(typeof(OnlineService.operationNotSupportedFaultType), Name="operationNotSupported")]
@@ -133,12 +147,14 @@ namespace OnlineService {
         OnlineService.questions getQuestions(OnlineService.userResponses userResponses);
         
         [System.ServiceModel.OperationContractAttribute(Action="/getKeyExchangeObject", ReplyAction="*")]
+        [System.ServiceModel.XmlSerializerFormatAttribute(SupportFaults=true)]
         [System.ServiceModel.FaultContractAttribute(typeof(OnlineService.internalServerErrorFaultType), Name="internalServerError")]
         [System.ServiceModel.FaultContractAttribute(typeof(OnlineService.noActiveSessionFaultType), Name="noActiveSession")]
         [System.ServiceModel.FaultContractAttribute(typeof(OnlineService.operationNotSupportedFaultType), Name="operationNotSupported")]
         [System.ServiceModel.FaultContractAttribute(typeof(OnlineService.invalidOperationFaultType), Name="invalidOperation")]
         [System.ServiceModel.FaultContractAttribute(typeof(OnlineService.invalidParameterFaultType), Name="invalidParameter")]
-        [return: System.Xml.Serialization.XmlElementAttribute("KeyExchange", Namespace="http://www.daisy.org/DRM/2005/KeyExchange")]
+        [return: System.ServiceModel.MessageParameterAttribute(Name="KeyExchange")]
+        [return: System.Xml.Serialization.XmlElementAttribute(Namespace="http://www.daisy.org/DRM/2005/KeyExchange")]
         OnlineService.KeyExchange getKeyExchangeObject(string requestedKeyName);
     }
 }

@@ -3,13 +3,13 @@
 // from the data file beside it (data.xml); all state is kept in memory while it runs.
 using System;
 using System.Collections.Generic;
-using System.IO;
 using System.Linq;
 using System.Net;
 using System.Security.Cryptography;
 using System.ServiceModel;
 using System.ServiceModel.Channels;
 using System.Text;
+using System.Xml;
 using System.Xml.Linq;
 using System.Xml.Serialization;
 using OnlineService;
@@ -37,7 +37,7 @@ namespace DaisyOnlineStub
     public class Session
     {
         public User User;
-        public readingSystemAttributes Attributes;
+        public XElement Attributes;
         public Dictionary<string, List<string>> Lists = new Dictionary<string, List<string>>();
     }
 
@@ -168,11 +168,15 @@ namespace DaisyOnlineStub
 
         public bool setReadingSystemAttributes(readingSystemAttributes readingSystemAttributes)
         {
-            Current().Attributes = readingSystemAttributes;
-            // Shown on the console, so that what a reading system sent can be seen
-            StringWriter writer = new StringWriter();
-            new XmlSerializer(typeof(readingSystemAttributes)).Serialize(writer, readingSystemAttributes);
-            Console.WriteLine("readingSystemAttributes: " + writer.ToString().Replace("\r", "").Replace("\n", ""));
+            // Kept as XML, wherever Mono's XmlSerializer put the elements (it may leave them
+            // all in Items), and shown on the console, so that what was sent can be seen
+            XDocument attributes = new XDocument();
+            using (XmlWriter writer = attributes.CreateWriter())
+            {
+                new XmlSerializer(typeof(readingSystemAttributes)).Serialize(writer, readingSystemAttributes);
+            }
+            Current().Attributes = attributes.Root;
+            Console.WriteLine("readingSystemAttributes: " + attributes.Root.ToString(SaveOptions.DisableFormatting));
             return true;
         }
 
@@ -349,7 +353,8 @@ namespace DaisyOnlineStub
         public KeyExchange getKeyExchangeObject(string requestedKeyName)
         {
             Session session = Current();
-            if (session.Attributes == null || session.Attributes.config == null || session.Attributes.config.keyRing == null || !session.Attributes.config.keyRing.Contains(requestedKeyName))
+            XNamespace ns = "http://www.daisy.org/ns/daisy-online/";
+            if (session.Attributes == null || !session.Attributes.Descendants(ns + "keyRing").Elements(ns + "item").Any(item => item.Value == requestedKeyName))
             {
                 throw Invalid("Key not in the keyRing: " + requestedKeyName);
             }
