@@ -36,6 +36,7 @@ namespace DaisyOnlineStub
     // A session opened by logOn, found again through its cookie
     public class Session
     {
+        public string Id;
         public User User;
         public XElement Attributes;
         public Dictionary<string, List<string>> Lists = new Dictionary<string, List<string>>();
@@ -147,22 +148,18 @@ namespace DaisyOnlineStub
             }
             Session session = new Session();
             session.User = user;
-            string id = Guid.NewGuid().ToString("N");
-            sessions[id] = session;
+            session.Id = Guid.NewGuid().ToString("N");
+            sessions[session.Id] = session;
             // The session is named in a cookie on the response
             HttpResponseMessageProperty response = new HttpResponseMessageProperty();
-            response.Headers[HttpResponseHeader.SetCookie] = "session=" + id;
+            response.Headers[HttpResponseHeader.SetCookie] = "session=" + session.Id;
             OperationContext.Current.OutgoingMessageProperties[HttpResponseMessageProperty.Name] = response;
             return true;
         }
 
         public bool logOff()
         {
-            Session session = Current();
-            foreach (string id in sessions.Where(pair => pair.Value == session).Select(pair => pair.Key).ToList())
-            {
-                sessions.Remove(id);
-            }
+            sessions.Remove(Current().Id);
             return true;
         }
 
