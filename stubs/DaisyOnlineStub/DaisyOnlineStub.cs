@@ -50,7 +50,7 @@ namespace DaisyOnlineStub
 
         public string ServiceId, ProviderId, FileBase;
         public Dictionary<string, Content> Contents = new Dictionary<string, Content>();
-        public Dictionary<string, User> Users = new Dictionary<string, User>();
+        private Dictionary<string, User> users = new Dictionary<string, User>();
         private Dictionary<string, string> announcements = new Dictionary<string, string>();
         private Dictionary<string, Session> sessions = new Dictionary<string, Session>();
 
@@ -80,7 +80,7 @@ namespace DaisyOnlineStub
                 {
                     user.States[(string)state.Attribute("id")] = (string)state.Attribute("state");
                 }
-                Users[user.Name] = user;
+                users[user.Name] = user;
             }
             foreach (XElement item in root.Elements("announcement"))
             {
@@ -92,6 +92,17 @@ namespace DaisyOnlineStub
         public static byte[] Bytes(XElement file)
         {
             return Encoding.UTF8.GetBytes(file.Value);
+        }
+
+        // The user with this name and password, or null
+        public User Authenticate(string username, string password)
+        {
+            User user;
+            if (username == null || !users.TryGetValue(username, out user) || user.Password != password)
+            {
+                return null;
+            }
+            return user;
         }
 
         private static FaultException Invalid(string reason)
@@ -141,8 +152,8 @@ namespace DaisyOnlineStub
 
         public bool logOn(string username, string password)
         {
-            User user;
-            if (username == null || !Users.TryGetValue(username, out user) || user.Password != password)
+            User user = Authenticate(username, password);
+            if (user == null)
             {
                 return false;
             }

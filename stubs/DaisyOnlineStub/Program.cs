@@ -46,8 +46,7 @@ namespace DaisyOnlineStub
                 string[] credentials = authorization.StartsWith("Basic ")
                     ? Encoding.UTF8.GetString(Convert.FromBase64String(authorization.Substring(6))).Split(new[] { ':' }, 2)
                     : new string[0];
-                User user;
-                if (credentials.Length != 2 || !service.Users.TryGetValue(credentials[0], out user) || user.Password != credentials[1])
+                if (credentials.Length != 2 || service.Authenticate(credentials[0], credentials[1]) == null)
                 {
                     response.StatusCode = 401;
                     response.AddHeader("WWW-Authenticate", "Basic realm=\"daisy-online\"");
