@@ -280,9 +280,10 @@ namespace Zaltaria.OnlineService
                     if (attributesFile != null)
                     {
                         // Read in the attributes config file
-                        StreamReader streamReader = new System.IO.StreamReader(attributesFile);
-                        config = (VRConfig)serializer.Deserialize(streamReader);
-                        streamReader.Close();
+                        using (StreamReader streamReader = new System.IO.StreamReader(attributesFile))
+                        {
+                            config = (VRConfig)serializer.Deserialize(streamReader);
+                        }
 
                         // Convert the VRConfig to readingSystemsAttributes
                         readingSystemAttributes = new readingSystemAttributes();
@@ -535,12 +536,12 @@ namespace Zaltaria.OnlineService
         public byte[] GetResource(string uri, long offset, long length)
         {
             byte[] buffer = null;
+            HttpWebResponse httpWebResponse = null;
+            Stream httpWebStream = null;
 
             try
             {
                 HttpWebRequest httpWebRequest;
-                HttpWebResponse httpWebResponse;
-                Stream httpWebStream;
 
                 string userName = null;
                 string password = null;
@@ -597,6 +598,18 @@ namespace Zaltaria.OnlineService
             catch (Exception e)
             {
                 Console.WriteLine("GetResource exception: {0}", e);
+            }
+            finally
+            {
+                // Cleanup, also when reading fails
+                if (httpWebStream != null)
+                {
+                    httpWebStream.Close();
+                }
+                if (httpWebResponse != null)
+                {
+                    httpWebResponse.Close();
+                }
             }
             return buffer;
         }
