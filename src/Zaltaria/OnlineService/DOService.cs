@@ -478,17 +478,17 @@ namespace Zaltaria.OnlineService
         public bool IssueContent(string id)
         {
             bool bSuccess = false;
-            contentList contentList;
-            contentList contentList1;
-            contentList contentList2;
+            contentList newContentList;
+            contentList issuedContentList;
+            contentList expiredContentList;
 
             try
             {
                 // Check if content is new
-                contentList = service.getContentList(DOService.ContentID_New, 0, -1);
-                if (contentList != null && contentList.contentItem != null)
+                newContentList = service.getContentList(DOService.ContentID_New, 0, -1);
+                if (newContentList != null && newContentList.contentItem != null)
                 {
-                    foreach (contentListContentItem contentListItem in contentList.contentItem)
+                    foreach (contentListContentItem contentListItem in newContentList.contentItem)
                     {
                         if (contentListItem.id == id)
                         {
@@ -499,10 +499,10 @@ namespace Zaltaria.OnlineService
                     }
                 }
                 // Check if content is already issued
-                contentList1 = service.getContentList(DOService.ContentID_Issued, 0, -1);
-                if (contentList1 != null && contentList1.contentItem != null)
+                issuedContentList = service.getContentList(DOService.ContentID_Issued, 0, -1);
+                if (issuedContentList != null && issuedContentList.contentItem != null)
                 {
-                    foreach (contentListContentItem contentListItem in contentList1.contentItem)
+                    foreach (contentListContentItem contentListItem in issuedContentList.contentItem)
                     {
                         if (contentListItem.id == id)
                         {
@@ -511,10 +511,10 @@ namespace Zaltaria.OnlineService
                     }
                 }
                 // Check if content is expired
-                contentList2 = service.getContentList(DOService.ContentID_Expired, 0, -1);
-                if (contentList2 != null && contentList2.contentItem != null)
+                expiredContentList = service.getContentList(DOService.ContentID_Expired, 0, -1);
+                if (expiredContentList != null && expiredContentList.contentItem != null)
                 {
-                    foreach (contentListContentItem contentListItem in contentList2.contentItem)
+                    foreach (contentListContentItem contentListItem in expiredContentList.contentItem)
                     {
                         if (contentListItem.id == id)
                         {
